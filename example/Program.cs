@@ -17,10 +17,8 @@ while ((line = Console.ReadLine()) != null)
 
 public class SkinsScene
 {
-    public const string Scene = "Menu", AppId = "com.example.skins";
-
-    public GameObject Steve = new GameObject("Steve");
-    public Text SkinsCounter;
+    GameObject Steve = new GameObject("Steve");
+    Text SkinsCounter;
     ChangeSkin next, prev;
     SkinDownload download;
     RotateSteve rotate;
@@ -49,9 +47,9 @@ public class SkinsScene
         rotate = new GameObject("SteveArea").AddComponent<RotateSteve>();
         rotate.Steve = Steve;
         back = new GameObject("btn_back").AddComponent<ChangeScene>();
-        back.scene = Scene;
+        back.scene = "Menu";
         rate = new GameObject("btn_rate").AddComponent<RateApp>();
-        rate.id = AppId;
+        rate.id = "com.example.skins";
         var ads = new GameObject("Ads");
         ads.AddComponent<GoogleMobileAdsScript>();
         // SkinsManager starts first: ChangeSkin's Start reads the skins that it loads.
