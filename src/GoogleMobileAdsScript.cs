@@ -35,4 +35,10 @@ public class GoogleMobileAdsScript : MonoBehaviour
         // Load the banner with the request.
         this.bannerView.LoadAd(request);
     }
+
+    // The banner goes with the scene, so loading the scene again adds no second one.
+    void OnDestroy()
+    {
+        this.bannerView.Destroy();
+    }
 }

@@ -10,7 +10,7 @@ public class RateApp : MonoBehaviour, IPointerClickHandler
     {
         Debug.Log("click rate app");
 #if UNITY_IOS
-        Application.OpenURL("https://apps.apple.com/us/app/youtube/id544007664");
+        Application.OpenURL("https://apps.apple.com/us/app/id" + this.id);
 #elif UNITY_ANDROID
         Application.OpenURL("market://details?id=" + this.id);
 #else

@@ -48,6 +48,12 @@ public class SkinDownload : MonoBehaviour, IPointerDownHandler
         interstitial.LoadAd(request);
     }
 
+    //Called when the scene is left
+    void OnDestroy()
+    {
+        interstitial.Destroy();
+    }
+
     //Called when user clicks the button
     public void OnPointerDown(PointerEventData eventData)
     {

@@ -52,6 +52,11 @@ namespace GoogleMobileAds.Api
         {
             Console.WriteLine("BannerView.LoadAd " + adUnitId + " " + adSize.width + "x" + adSize.height + " " + position);
         }
+
+        public void Destroy()
+        {
+            Console.WriteLine("BannerView.Destroy " + adUnitId);
+        }
     }
 
     public class AdFailedToLoadEventArgs : EventArgs
@@ -89,6 +94,11 @@ namespace GoogleMobileAds.Api
             loaded = false;
             OnAdOpening?.Invoke(this, EventArgs.Empty);
             OnAdClosed?.Invoke(this, EventArgs.Empty);
+        }
+
+        public void Destroy()
+        {
+            Console.WriteLine("InterstitialAd.Destroy");
         }
     }
 }

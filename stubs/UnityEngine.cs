@@ -19,10 +19,13 @@ namespace UnityEngine
     {
         public Transform transform;
         List<Component> components = new List<Component>();
+        // The loaded scene's objects.
+        internal static List<GameObject> scene = new List<GameObject>();
 
         // Host part: the example makes the scene's objects.
         public GameObject(string name)
         {
+            scene.Add(this);
             this.name = name;
             transform = AddComponent<Transform>();
         }
@@ -219,9 +222,15 @@ namespace UnityEngine.SceneManagement
 {
     public static class SceneManager
     {
-        // There is no scene loader here: prints the scene it was asked to load.
+        // There is no scene loader here: destroys the loaded scene's objects, as Unity calls
+        // OnDestroy on each, and prints the scene it was asked to load.
         public static void LoadScene(string sceneName)
         {
+            foreach (var o in GameObject.scene)
+            {
+                o.SendMessage("OnDestroy");
+            }
+            GameObject.scene.Clear();
             Console.WriteLine("LoadScene " + sceneName);
         }
     }

@@ -59,6 +59,8 @@ public class SkinsSceneTests
     {
         Act("tap", "back");
         Assert.Equal(2, Regex.Matches(console.ToString(), "LoadScene Menu").Count);
+        // Leaving the scene takes its banner down.
+        Assert.Contains("BannerView.Destroy", console.ToString());
     }
 
     [Fact]
