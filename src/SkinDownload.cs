@@ -21,11 +21,11 @@ public class SkinDownload : MonoBehaviour, IPointerDownHandler
     //Called at startup
     public void Start()
     {
-        RequestBanner();
+        RequestInterstitial();
     }
 
     //Called for loading the interstitial ad
-    public void RequestBanner()
+    public void RequestInterstitial()
     {
         string adUnitId = "YOUR_AD_UNIT_ID";
         interstitial = new InterstitialAd(adUnitId);
