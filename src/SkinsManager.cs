@@ -28,22 +28,22 @@ public class SkinsManager : MonoBehaviour
         links = linksAsset.text.Split(';');
 
         //Take the first skin texture
-        Texture totalSkin = (Texture)skinsTextures[0];
+        Texture firstSkin = (Texture)skinsTextures[0];
 
         //Setting 32x64 or 64x64 model
-        if (totalSkin.height == 32)
+        if (firstSkin.height == 32)
         {
             // Only heights 32 and 64 choose a mesh; any other height keeps whatever mesh the
             // figure already has.
             Steve.GetComponent<MeshFilter>().mesh = Mesh32;
         }
-        else if (totalSkin.height == 64)
+        else if (firstSkin.height == 64)
         {
             Steve.GetComponent<MeshFilter>().mesh = Mesh64;
         }
 
         //Setting skin texture
-        Steve.GetComponent<MeshRenderer>().material.mainTexture = totalSkin;
+        Steve.GetComponent<MeshRenderer>().material.mainTexture = firstSkin;
     }
 
     // Update is called once per frame
