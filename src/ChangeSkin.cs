@@ -64,7 +64,7 @@ public class ChangeSkin : MonoBehaviour, IPointerDownHandler
         {
             SkinsManager.Steve.GetComponent<MeshFilter>().mesh = SkinsManager.Mesh64;
         }
-        SkinsManager.Steve.GetComponent<MeshRenderer>().material.mainTexture = (Texture)SkinsManager.skinsTextures[SkinsManager.skinId];
+        SkinsManager.Steve.GetComponent<MeshRenderer>().material.mainTexture = skinsTexture;
     }
 
     public void SetCounter()
